@@ -147,15 +147,6 @@ namespace SearchInFile
         {
             try
             {
-                // show the splashscreen
-                Thread _thread = new Thread(() =>
-                {
-                    _splash = new Splash();
-                    _splash.ShowDialog();
-                });
-
-                _thread.Start();
-
                 if (textBoxSearchLocation.Text.Length == 0)
                     errorProvider1.SetError(textBoxSearchLocation, "Please enter a search location");
                 else if (Directory.Exists(textBoxSearchLocation.Text))
@@ -167,6 +158,17 @@ namespace SearchInFile
                     errorProvider1.SetError(textBoxSearchTerm, "Please enter a search term.");
                 else
                     errorProvider1.SetError(textBoxSearchTerm, "");
+
+                // show the splashscreen, made before its thread starts so CloseSplash always finds it.
+                // It starts after the error marks are set: under Mono, setting them while the splash's
+                // thread starts can crash the program.
+                Splash splash = _splash = new Splash();
+                Thread _thread = new Thread(() =>
+                {
+                    splash.ShowDialog();
+                });
+
+                _thread.Start();
 
                // An empty error string on both boxes means both checks above passed. Only then
                // does the search run.
@@ -402,6 +404,61 @@ namespace SearchInFile
                 object routeDocument6 = missing;
 
                 ((Microsoft.Office.Interop.Word._Application)word.Application).Quit(ref saveChanged, ref originalFormat6, ref routeDocument6);
+            }
+            catch
+            {
+                // failed to search the file!
+                found = false;
+            }
+
+            return found;
+        }
+
+        /// <summary>
+        /// Starts a hidden Excel instance for each file checked and reads every worksheet's used rows.
+        /// Any failure while opening or reading counts as no match.
+        /// </summary>
+        public bool IsInExcelDoc(string filePath, string searchItem)
+        {
+            bool found = false;
+
+            try
+            {
+                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+                excel.Visible = false;
+
+                // Opens the workbook read-only so the search cannot change it.
+                object readOnly = true;
+                object missing = System.Reflection.Missing.Value;
+
+                Workbook workbook = excel.Workbooks.Open(filePath, missing, readOnly, missing, missing,
+                                                         missing, missing, missing, missing, missing,
+                                                         missing, missing, missing, missing, missing);
+
+                foreach (Worksheet worksheet in workbook.Worksheets)
+                {
+                    Range rows = worksheet.UsedRange.Rows;
+
+                    for (int rowIndex = 1; rowIndex <= rows.Count; rowIndex++)
+                    {
+                        // one row's values, passed over when its first cell is empty
+                        List<object> values = GetRowValues((System.Array)((Range)rows[rowIndex, missing]).Value2);
+
+                        if (values != null)
+                        {
+                            foreach (object value in values)
+                            {
+                                // Check if the cell has the value and set return value
+                                if (value != null && value.ToString().ToUpper().Contains(searchItem.ToUpper()) == true)
+                                    found = true;
+                            }
+                        }
+                    }
+                }
+
+                // Close the workbook without saving, then quit Excel
+                workbook.Close(false, missing, missing);
+                excel.Quit();
             }
             catch
             {
