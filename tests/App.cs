@@ -24,6 +24,7 @@ namespace SearchInFile.Tests
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(UserFolder, "config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(UserFolder, "data"));
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Directory.Delete(UserFolder, true);
             TrialFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "siptf.xml");
         }
 

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -82,6 +84,33 @@ namespace SearchInFile.Tests
 
                 App.OnDialog(form, button.PerformClick, dialog => dialog.CancelButton.PerformClick());
                 Assert.Equal("", location.Text);
+            }
+        }
+
+        [Fact]
+        public void TheWebsiteLinkShowsTheSiteInAnErrorWhenNoBrowserOpensIt()
+        {
+            string path = Environment.GetEnvironmentVariable("PATH");
+            // nothing on the path can open a browser
+            Environment.SetEnvironmentVariable("PATH", App.NewFolder());
+            try
+            {
+                using (Form1 form = App.Start())
+                {
+                    LinkLabel link = App.Control<LinkLabel>(form, "linkLabelWebsite");
+                    string message = null;
+                    App.OnDialog(form, () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }), dialog =>
+                    {
+                        message = dialog.Text + ": " + dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                        dialog.Close();
+                    });
+                    Assert.StartsWith("Error: The following error occured", message);
+                    Assert.Contains("http://www.vendor-site.example", message);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
             }
         }
 

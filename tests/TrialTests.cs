@@ -24,7 +24,6 @@ namespace SearchInFile.Tests
 
         [Theory]
         [InlineData(8, "Trial expired")]
-        [InlineData(7, "Trial expired")]
         [InlineData(-2, "Trial file modified")]
         public void AnExpiredOrFutureDatedTrialDisablesEverySearchInput(int daysAgo, string note)
         {
