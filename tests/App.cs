@@ -28,6 +28,12 @@ namespace SearchInFile.Tests
             TrialFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "siptf.xml");
         }
 
+        /// <summary>The program's settings, read only once the folders above are the test run's.</summary>
+        internal static Properties.Settings Settings
+        {
+            get { return Properties.Settings.Default; }
+        }
+
         /// <summary>Writes the trial file as begun the given number of days ago.</summary>
         public static void TrialBegan(int daysAgo)
         {
@@ -38,7 +44,7 @@ namespace SearchInFile.Tests
         /// <summary>Opens Form1 past the first-use Configure dialog.</summary>
         public static Form1 Start()
         {
-            Properties.Settings.Default.FirstTime = false;
+            Settings.FirstTime = false;
             Form1 form = new Form1();
             form.Show();
             Application.DoEvents();

@@ -18,10 +18,10 @@ namespace SearchInFile.Tests
     {
         private static string SearchWith(string folder, string term, bool everythingElse = false, bool pdf = false, bool word = false, bool excel = false)
         {
-            Properties.Settings.Default.EverythingElse = everythingElse;
-            Properties.Settings.Default.PDF = pdf;
-            Properties.Settings.Default.Word = word;
-            Properties.Settings.Default.Excel = excel;
+            App.Settings.EverythingElse = everythingElse;
+            App.Settings.PDF = pdf;
+            App.Settings.Word = word;
+            App.Settings.Excel = excel;
             App.TrialBegan(0);
             using (Form1 form = App.Start())
                 return App.Search(form, folder, term, inFiles: true);

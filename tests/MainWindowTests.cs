@@ -24,8 +24,8 @@ namespace SearchInFile.Tests
         [Fact]
         public void FirstUseOpensConfigureWhoseSaveStoresItsBoxesAndCancelStoresNothing()
         {
-            Properties.Settings.Default.FirstTime = true;
-            Properties.Settings.Default.PDF = false;
+            App.Settings.FirstTime = true;
+            App.Settings.PDF = false;
             using (Form1 form = new Form1())
             {
                 App.OnDialog(form, form.Show, dialog =>
@@ -33,9 +33,9 @@ namespace SearchInFile.Tests
                     App.Control<CheckBox>(dialog, "checkBoxPDF").Checked = true;
                     App.Control<Button>(dialog, "buttonSave").PerformClick();
                 });
-                Properties.Settings.Default.Reload();
-                Assert.False(Properties.Settings.Default.FirstTime);
-                Assert.True(Properties.Settings.Default.PDF);
+                App.Settings.Reload();
+                Assert.False(App.Settings.FirstTime);
+                Assert.True(App.Settings.PDF);
 
                 bool shownStored = false;
                 App.OnDialog(form, App.Control<ToolStripMenuItem>(form, "configureToolStripMenuItem").PerformClick, dialog =>
@@ -45,9 +45,9 @@ namespace SearchInFile.Tests
                     pdf.Checked = false;
                     App.Control<Button>(dialog, "buttonCancel").PerformClick();
                 });
-                Properties.Settings.Default.Reload();
+                App.Settings.Reload();
                 Assert.True(shownStored);
-                Assert.True(Properties.Settings.Default.PDF);
+                Assert.True(App.Settings.PDF);
             }
         }
 
