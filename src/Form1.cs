@@ -340,6 +340,7 @@ namespace SearchInFile
                 PDFTextStripper stripper = new PDFTextStripper();
 
                 pdftext = stripper.getText(doc);
+                doc.close();
             }
             catch
             {
@@ -355,16 +356,17 @@ namespace SearchInFile
         }
 
         /// <summary>
-        /// Starts a hidden Word instance for each file checked. Any failure while opening or
-        /// reading counts as no match.
+        /// Starts a hidden Word instance for each file checked and quits it, whether or not the file
+        /// could be read. Any failure while opening or reading counts as no match.
         /// </summary>
         public bool IsInWordDoc(string filePath, string searchItem)
         {
             bool found = false;
+            Microsoft.Office.Interop.Word.Application word = null;
 
             try
             {
-                Microsoft.Office.Interop.Word.Application word = new Microsoft.Office.Interop.Word.Application();
+                word = new Microsoft.Office.Interop.Word.Application();
                 word.Visible = false;
                 String fileContents;
 
@@ -397,34 +399,41 @@ namespace SearchInFile
                 object routeDocument = missing;
                 // Closes all open documents without saving before Word is quit.
                 word.Documents.Close(ref doNotSaveChanges, ref originalFormat, ref routeDocument);
-
-                // Quit word
-                object saveChanged = false;
-                object originalFormat6 = missing;
-                object routeDocument6 = missing;
-
-                ((Microsoft.Office.Interop.Word._Application)word.Application).Quit(ref saveChanged, ref originalFormat6, ref routeDocument6);
             }
             catch
             {
                 // failed to search the file!
                 found = false;
             }
+            finally
+            {
+                // Quit word, also when the file could not be opened or read
+                if (word != null)
+                {
+                    object saveChanged = false;
+                    object originalFormat6 = System.Reflection.Missing.Value;
+                    object routeDocument6 = System.Reflection.Missing.Value;
+
+                    ((Microsoft.Office.Interop.Word._Application)word.Application).Quit(ref saveChanged, ref originalFormat6, ref routeDocument6);
+                }
+            }
 
             return found;
         }
 
         /// <summary>
-        /// Starts a hidden Excel instance for each file checked and reads every worksheet's used rows.
-        /// Any failure while opening or reading counts as no match.
+        /// Starts a hidden Excel instance for each file checked, reads every worksheet's used rows and
+        /// quits it, whether or not the file could be read. Any failure while opening or reading
+        /// counts as no match.
         /// </summary>
         public bool IsInExcelDoc(string filePath, string searchItem)
         {
             bool found = false;
+            Microsoft.Office.Interop.Excel.Application excel = null;
 
             try
             {
-                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+                excel = new Microsoft.Office.Interop.Excel.Application();
                 excel.Visible = false;
 
                 // Opens the workbook read-only so the search cannot change it.
@@ -456,14 +465,19 @@ namespace SearchInFile
                     }
                 }
 
-                // Close the workbook without saving, then quit Excel
+                // Close the workbook without saving
                 workbook.Close(false, missing, missing);
-                excel.Quit();
             }
             catch
             {
                 // failed to search the file!
                 found = false;
+            }
+            finally
+            {
+                // Quit Excel, also when the file could not be opened or read
+                if (excel != null)
+                    excel.Quit();
             }
 
             return found;

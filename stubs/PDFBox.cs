@@ -16,6 +16,11 @@ namespace org.pdfbox.pdmodel
             // Opened from its bytes, so no handle on the file stays open after the search.
             return new PDDocument { Document = PdfDocument.Open(File.ReadAllBytes(fileName)) };
         }
+
+        public void close()
+        {
+            Document.Dispose();
+        }
     }
 }
 
