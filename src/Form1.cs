@@ -411,10 +411,10 @@ namespace SearchInFile
                 if (word != null)
                 {
                     object saveChanged = false;
-                    object originalFormat6 = System.Reflection.Missing.Value;
-                    object routeDocument6 = System.Reflection.Missing.Value;
+                    object originalFormat = System.Reflection.Missing.Value;
+                    object routeDocument = System.Reflection.Missing.Value;
 
-                    ((Microsoft.Office.Interop.Word._Application)word.Application).Quit(ref saveChanged, ref originalFormat6, ref routeDocument6);
+                    ((Microsoft.Office.Interop.Word._Application)word.Application).Quit(ref saveChanged, ref originalFormat, ref routeDocument);
                 }
             }
 
