@@ -163,12 +163,12 @@ namespace SearchInFile
                 // It starts after the error marks are set: under Mono, setting them while the splash's
                 // thread starts can crash the program.
                 Splash splash = _splash = new Splash();
-                Thread _thread = new Thread(() =>
+                Thread thread = new Thread(() =>
                 {
                     splash.ShowDialog();
                 });
 
-                _thread.Start();
+                thread.Start();
 
                // An empty error string on both boxes means both checks above passed. Only then
                // does the search run.
@@ -182,12 +182,12 @@ namespace SearchInFile
 
                    // gets the search directory
                    DirectoryInfo directory = new DirectoryInfo(textBoxSearchLocation.Text);
-                   SearchOption soptPath = SearchOption.AllDirectories;
+                   SearchOption searchOption = SearchOption.AllDirectories;
 
                    if (checkBoxSubDir.Checked)
-                       soptPath = SearchOption.AllDirectories;
+                       searchOption = SearchOption.AllDirectories;
                    else
-                       soptPath = SearchOption.TopDirectoryOnly;
+                       searchOption = SearchOption.TopDirectoryOnly;
 
                    counter = 0;
 
@@ -195,7 +195,7 @@ namespace SearchInFile
                    if (comboBoxSearchTerm.SelectedItem.ToString() == "File Name")
                    {
                        // gets files for the directory structure
-                       files = GetFiles(textBoxSearchLocation.Text, "*" + textBoxSearchTerm.Text + "*", soptPath);
+                       files = GetFiles(textBoxSearchLocation.Text, "*" + textBoxSearchTerm.Text + "*", searchOption);
 
                        foreach (string file in files)
                        {
@@ -218,7 +218,7 @@ namespace SearchInFile
                        {
                            // Every file is collected here, and the per-type settings decide below
                            // which ones are actually opened.
-                           files = GetFiles(textBoxSearchLocation.Text, "*", soptPath);
+                           files = GetFiles(textBoxSearchLocation.Text, "*", searchOption);
                            foreach (string file in files)
                            {
                                // get the file name information
@@ -582,8 +582,8 @@ namespace SearchInFile
             try
             {
                 // do splash
-                Splash f2 = new Splash();
-                f2.ShowDialog();
+                Splash splash = new Splash();
+                splash.ShowDialog();
             }
             catch (Exception ex)
             { Logging.WriteToLogFile(Assembly.GetExecutingAssembly().Location, "** ERROR ** - " + ex.Message); }
@@ -607,8 +607,8 @@ namespace SearchInFile
         {
             try
             {
-                AboutBox f2 = new AboutBox();
-                f2.ShowDialog();
+                AboutBox aboutBox = new AboutBox();
+                aboutBox.ShowDialog();
             }
             catch (Exception ex)
             { Logging.WriteToLogFile(Assembly.GetExecutingAssembly().Location, "** ERROR ** - " + ex.Message); }
