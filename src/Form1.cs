@@ -303,11 +303,9 @@ namespace SearchInFile
                        }
                        catch (Exception es)
                        {
-                           // show the reads for the FileInfo
-                           string error = es.Message;
                            // Any error while walking the file list is reported in the results
                            // instead of being logged, and the matches found so far are kept.
-                           textBoxResults.Text += "There was an error reading files. " + error + Environment.NewLine;
+                           textBoxResults.Text += "There was an error reading files. " + es.Message + Environment.NewLine;
                        }
                    }
 
